@@ -44,8 +44,7 @@ public class SMDemoLevel : MonoBehaviour
 		// Once set, finished stays true for this instance, so any later call loads nothing.
 		if (!finished)
 		{
-			// Always uses the prefab at index 1; trans is never read.
-			SMGameEnvironment.Instance.SceneManager.TransitionPrefab = this.transitionPrefab[1];
+			SMGameEnvironment.Instance.SceneManager.TransitionPrefab = this.transitionPrefab[trans];
 			SMGameEnvironment.Instance.SceneManager.LoadNextLevel();
 			finished = true;	
 		}
@@ -54,7 +53,7 @@ public class SMDemoLevel : MonoBehaviour
 	//同じレベルについてもう一回
 	public void RepeatLevel(int trans)
 	{
-		SMGameEnvironment.Instance.SceneManager.TransitionPrefab = this.transitionPrefab[1];
+		SMGameEnvironment.Instance.SceneManager.TransitionPrefab = this.transitionPrefab[trans];
 		SMGameEnvironment.Instance.SceneManager.LoadLastPlayedLevel();
 	}
 

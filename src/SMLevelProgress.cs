@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /** <summary>Intarfaceクラス</summary>*/
@@ -14,6 +15,27 @@ public interface SMILevelProgress
 
 	/** <summary>sets the LastLevelId to Null</summary>*/
 	void ResetLastLevel();
+}
+
+/** <summary>the level progress, kept in memory while the game runs</summary>*/
+public class SMLevelProgress : SMILevelProgress
+{
+	private Dictionary<string, SMLevelStatus> statuses = new Dictionary<string, SMLevelStatus>();
+
+	public SMLevelStatus this[string levelId]
+	{
+		get { return statuses.GetValueOrDefault(levelId, SMLevelStatus.New); }
+		set { statuses[levelId] = value; }
+	}
+
+	public string LastLevelId{ get; set; }
+
+	public bool HasPlayed{ get { return LastLevelId != null; } }
+
+	public void ResetLastLevel()
+	{
+		LastLevelId = null;
+	}
 }
 
 /** <summary>levelのstatus</summary>*/
