@@ -23,10 +23,8 @@ public class SMDemoIntro : MonoBehaviour
         GUI.skin = thisGUISkins[0];
         // Only the exact name "DemoGame" gets demo buttons. Any other configuration falls to the
         // full-version branch.
-        SMSceneManager mgr = SMGameEnvironment.Instance.SceneManager;
- 
         //For Demo Configuration
-        if (mgr.ConfigurationName == "DemoGame")
+        if (SMGameEnvironment.Instance.SceneManager.ConfigurationName == "DemoGame")
         {
             // Buttons are 400 wide and 50 tall, centred by subtracting 200, with rows at -60, 0
             // and +60 from centre, leaving 10 px gaps. On 1920x1080: x=760, y=480, 540, 600.
